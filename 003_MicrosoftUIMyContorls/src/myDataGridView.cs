@@ -77,6 +77,29 @@ namespace Microsoft.UI.MyContorls
             base.OnCellClick(e);
         }
         #endregion
+        #region 绘制单元格
+        /// <summary>
+        /// 绘制数据单元格：相邻列的背景颜色交替，选中的单元格用选中颜色，再画边框和内容
+        /// </summary>
+        private void DrawCell(DataGridViewCellPaintingEventArgs e)
+        {
+            g = e.Graphics;
+            Color backColor;
+            if ((e.State & DataGridViewElementStates.Selected) == DataGridViewElementStates.Selected)
+                backColor = e.CellStyle.SelectionBackColor;
+            else if (e.ColumnIndex % 2 == 0)
+                backColor = e.CellStyle.BackColor;
+            else
+                backColor = Color.LightCyan;
+            using (SolidBrush brush = new SolidBrush(backColor))
+            {
+                g.FillRectangle(brush, e.CellBounds);
+            }
+            //背景已画好，只画边框和内容
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground);
+            e.Handled = true;
+        }
+        #endregion
         #region 释放资源
         protected override void Dispose(bool disposing)
         {
