@@ -2035,12 +2035,13 @@ namespace MakeConfirmation
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            // As in Form1_Load, Application.Exit does not stop this method, so the code below
-            // still runs.
+            // As in Form1_Load, Application.Exit does not stop this method, so it returns
+            // right after.
             if (!File.Exists(path))
             {
                 MessageBox.Show("HZ2021.Ini文件不存在，请核实后再试！", "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Application.Exit();
+                return;
             }
             // These buffers hold only 100 characters, so a Path or NameStart longer than 99
             // characters is cut off. Form1_Load reads the same keys with 2048.
@@ -2117,12 +2118,13 @@ namespace MakeConfirmation
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            // Application.Exit returns to the caller, so the statements below still run when the
-            // INI file is missing. The INI reads then return their empty defaults.
+            // Application.Exit returns to the caller, so the method returns right after it when
+            // the INI file is missing.
             if (!File.Exists(path))
             {
                 MessageBox.Show("HZ2021.Ini文件不存在，请核实后再试！", "提示信息：", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Application.Exit();
+                return;
             }
             // 2048-character buffers. GetPrivateProfileString copies at most nSize-1 characters
             // plus a terminator, so a longer value is cut off.
