@@ -1,0 +1,63 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.UI.MyContorls;
+using Xunit;
+
+namespace MyContorls.Tests
+{
+    public class myButtonTests
+    {
+        public class MouseButton : myButton
+        {
+            public void Enter() { OnMouseEnter(EventArgs.Empty); }
+            public void Down() { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); }
+            public void Leave() { OnMouseLeave(EventArgs.Empty); }
+        }
+
+        /// <summary>
+        /// A 100 x 40 button with no gradient, red at rest, blue under the mouse, green when pressed.
+        /// </summary>
+        public static MouseButton NewButton()
+        {
+            return new MouseButton
+            {
+                Size = new Size(100, 40),
+                BackGroundScale = 0,
+                MouseLeavingBackColor = Color.Red,
+                MousePastBackColor = Color.Blue,
+                MouseClickBackColor = Color.Green,
+            };
+        }
+
+        static void AssertPainted(Control button, Point at, Color colour, bool painted = true)
+        {
+            using (Bitmap bitmap = Painting.Draw(button))
+                Assert.True(painted == Painting.Near(bitmap.GetPixel(at.X, at.Y), colour), bitmap.GetPixel(at.X, at.Y) + " at " + at);
+        }
+
+        [Fact]
+        public void PaintsTheColourOfEachMouseStateAndTheTip()
+        {
+            MouseButton button = NewButton();
+            using (Form form = Painting.Show(button))
+            {
+                Point inside = new Point(15, 20);
+                AssertPainted(button, inside, Color.Red);
+                button.Enter();
+                AssertPainted(button, inside, Color.Blue);
+                button.Down();
+                AssertPainted(button, inside, Color.Green);
+                button.Leave();
+                AssertPainted(button, inside, Color.Red);
+
+                // The rounded body reaches the top right corner; with the tip it ends 12 pixels
+                // short of the edge and the tip stands out at mid-height.
+                AssertPainted(button, new Point(96, 8), Color.Red);
+                button.IsDrawPoint = true;
+                AssertPainted(button, new Point(96, 8), Color.Red, false);
+                AssertPainted(button, new Point(96, 20), Color.Red);
+            }
+        }
+    }
+}

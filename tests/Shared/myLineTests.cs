@@ -1,0 +1,22 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.UI.MyContorls;
+using Xunit;
+
+namespace MyContorls.Tests
+{
+    public class myLineTests
+    {
+        [Fact]
+        public void PaintsAGradientFromItsColourToTheLighterBlend()
+        {
+            myLine line = new myLine { Size = new Size(200, 10), pForeColor = Color.Blue };
+            using (Form form = Painting.Show(line))
+            using (Bitmap bitmap = Painting.Draw(line))
+            {
+                Assert.True(Painting.Near(bitmap.GetPixel(1, 5), Color.Blue, 10), bitmap.GetPixel(1, 5).ToString());
+                Assert.True(Painting.Near(bitmap.GetPixel(198, 5), Color.FromArgb(127, 127, 255), 10), bitmap.GetPixel(198, 5).ToString());
+            }
+        }
+    }
+}
