@@ -10,9 +10,9 @@ namespace MyContorls.Tests
     {
         public class MouseButton : myButton
         {
-            public void Enter() { OnMouseEnter(EventArgs.Empty); }
-            public void Down() { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); }
-            public void Leave() { OnMouseLeave(EventArgs.Empty); }
+            public void Hover() { OnMouseEnter(EventArgs.Empty); }
+            public void Press() { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); }
+            public void Rest() { OnMouseLeave(EventArgs.Empty); }
         }
 
         /// <summary>
@@ -44,11 +44,11 @@ namespace MyContorls.Tests
             {
                 Point inside = new Point(15, 20);
                 AssertPainted(button, inside, Color.Red);
-                button.Enter();
+                button.Hover();
                 AssertPainted(button, inside, Color.Blue);
-                button.Down();
+                button.Press();
                 AssertPainted(button, inside, Color.Green);
-                button.Leave();
+                button.Rest();
                 AssertPainted(button, inside, Color.Red);
 
                 // The rounded body reaches the top right corner; with the tip it ends 12 pixels
