@@ -134,10 +134,6 @@ int GetPrivateProfileString(const char *lpAppName, const char *lpKeyName, const 
         value = key_value(ini.lines[line], lpKeyName);
         len = trimmed_length(value, strlen(value));
     }
-    if (nSize <= 0) {
-        release(&ini);
-        return 0;
-    }
     if (len > (size_t)(nSize - 1)) len = (size_t)(nSize - 1);
     memcpy(lpReturnedString, value, len);
     lpReturnedString[len] = '\0';
