@@ -111,7 +111,7 @@ namespace MakeConfirmation.Tests
                         for (int i = 0; i < 600 && (Process("End") != "OK" || Process("ErrorInf") == null); i++)
                             Thread.Sleep(100);
                         Assert.False(program.HasExited, "the program should wait at its message box");
-                        System.Diagnostics.Process.GetProcessById(program.Id).Kill();
+                        program.Kill();
                     }
                     Assert.True(program.WaitForExit(60000), "the program did not end");
                     return output.Result + error.Result;

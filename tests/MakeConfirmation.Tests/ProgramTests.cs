@@ -131,7 +131,7 @@ namespace MakeConfirmation.Tests
 
                 int table = Array.FindIndex(lines, l => l.StartsWith("账户名称\t银行账号"));
                 string[] accounts = lines.Skip(table + 1).TakeWhile(l => !l.StartsWith("除上述")).ToArray();
-                Assert.Equal(new[] { "基本户\t6222001\t人民币\t\t\t12345.67\t\t\t\t\t", "美元户\t6222003\t美元\t\t\t890\t\t\t\t\t" }, accounts.OrderBy(a => a.Length).Reverse());
+                Assert.Equal(new[] { "基本户\t6222001\t人民币\t\t\t12345.67\t\t\t\t\t", "美元户\t6222003\t美元\t\t\t890\t\t\t\t\t" }, accounts.OrderBy(a => a, StringComparer.Ordinal));
                 Assert.DoesNotContain(lines, l => l.Contains("空户"));
                 Assert.Equal("2/2", run.Process("pro"));
             }
