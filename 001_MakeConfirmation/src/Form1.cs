@@ -1961,7 +1961,7 @@ namespace MakeConfirmation
                     Thread.Sleep(100);
                 }
                 // Written once, after every letter has been added to doc.
-                FileStream sw = new FileStream(filePath, FileMode.OpenOrCreate);
+                FileStream sw = new FileStream(filePath, FileMode.Create);
                 doc.Write(sw);
                 sw.Close();
                 Process.Start(filePath);
