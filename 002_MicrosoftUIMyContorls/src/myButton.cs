@@ -160,10 +160,10 @@ namespace Microsoft.UI.MyContorls
 
 
         /// <summary>
-        /// This constructor only registers with the container. It does not run the FlatStyle and
-        /// paint-style setup of the parameterless constructor.
+        /// This constructor runs the FlatStyle and paint-style setup of the parameterless
+        /// constructor, then registers with the container.
         /// </summary>
-        public myButton(IContainer container)
+        public myButton(IContainer container) : this()
         {
             ///
             /// Required for Windows.Forms Class Composition Designer support
@@ -205,8 +205,15 @@ namespace Microsoft.UI.MyContorls
             }
             set
             {
-                _BackGroundScale = value;
-                this.Invalidate();
+                // Only a value from 0 to 1 is kept; outside it GetStartLinearColor would give a
+                // channel outside 0..255 and the paint would throw.
+                if (value >= 0 && value <= 1)
+                {
+                    _BackGroundScale = value;
+                    this.Invalidate();
+                }
+                else
+                    MessageBox.Show("属性值无效", "属性窗口", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -386,6 +393,7 @@ namespace Microsoft.UI.MyContorls
             set
             {
                 _IsFillet = value;
+                this.Invalidate();
             }
         }
 
@@ -579,16 +587,16 @@ namespace Microsoft.UI.MyContorls
             // enabled.
             if (_isTrend)
             {
-                Drawing(e.ClipRectangle, e.Graphics, controldrawing);
-                DrawText(e.ClipRectangle, e.Graphics, foreColor);
+                Drawing(this.ClientRectangle, e.Graphics, controldrawing);
+                DrawText(this.ClientRectangle, e.Graphics, foreColor);
             }
 
             // The disabled look is painted over the normal one using backcolor and fontcolor.
             // These fields are assigned only in OnEnabledChanged.
             if (!Enabled)
             {
-                Drawing(e.ClipRectangle, e.Graphics, backcolor);
-                DrawText(e.ClipRectangle, e.Graphics, fontcolor);
+                Drawing(this.ClientRectangle, e.Graphics, backcolor);
+                DrawText(this.ClientRectangle, e.Graphics, fontcolor);
             }
 
         }
@@ -652,6 +660,7 @@ namespace Microsoft.UI.MyContorls
         /// </summary> 
         protected override void OnFontChanged(EventArgs e)
         {
+            base.OnFontChanged(e);
             this.Invalidate();
         }
 
@@ -735,6 +744,8 @@ namespace Microsoft.UI.MyContorls
                 if (_IsShowBoder)
                     g.DrawRectangle(PenBorder, r.X, r.Y, r.Width - Boder, r.Height - Boder); //绘制矩形边框
             }
+            PenBorder.Dispose();
+            brush.Dispose();
 
 
         }
@@ -748,7 +759,7 @@ namespace Microsoft.UI.MyContorls
             SolidBrush brush = new SolidBrush(foreColor);
             RectangleF recF = new RectangleF();
 
-            // Measures the caption so it can be placed by TextAlign inside the clip rectangle.
+            // Measures the caption so it can be placed by TextAlign inside the client rectangle.
             SizeF sz = g.MeasureString(Text, Font);
 
             // Text larger than the area is drawn into the whole rectangle, where DrawString wraps
@@ -800,6 +811,7 @@ namespace Microsoft.UI.MyContorls
                 }
             }
             g.DrawString(Text, Font, brush, recF); //重绘对象，将按钮文本内容添加到按钮上
+            brush.Dispose();
         }
 
         /// <summary> 
@@ -821,6 +833,12 @@ namespace Microsoft.UI.MyContorls
         private GraphicsPath DrawRoundRect(int x, int y, int width, int height, float radius)
         {
             GraphicsPath gp = new GraphicsPath();
+            // A radius of 0 or less gives square corners: an arc box of that size would throw.
+            if (radius <= 0)
+            {
+                gp.AddRectangle(new RectangleF(x, y, width - x, height - y));
+                return gp;
+            }
             // Arcs take width and height as the right and bottom coordinates, not as offsets from
             // x and y. radius is the side of each arc's bounding square. For example, width 100
             // and radius 18 puts the top-right arc's box at x=82.

@@ -220,11 +220,13 @@ namespace Microsoft.UI.MyContorls
             }
             set
             {
-                this._GradientDegree = value;
-                // The value is stored before it is checked, so an out-of-range value is kept and
-                // only a message box is shown; nothing is repainted.
-                if ((double) this._GradientDegree >= 0.0 && (double) this._GradientDegree <= 1.0)
+                // Only a value from 0 to 1 is kept; an out-of-range value shows a message box and
+                // leaves the degree as it was.
+                if ((double) value >= 0.0 && (double) value <= 1.0)
+                {
+                    this._GradientDegree = value;
                     this.Invalidate();
+                }
                 else
                     MessageBox.Show("属性值无效", "属性窗口", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             }
@@ -262,6 +264,7 @@ namespace Microsoft.UI.MyContorls
 
         protected override void OnFontChanged(EventArgs e)
         {
+            base.OnFontChanged(e);
             this.Invalidate();
         }
 
@@ -298,6 +301,7 @@ namespace Microsoft.UI.MyContorls
             }
             this.g.FillRectangle((Brush) this.lgb, this.rt);
             this.g.DrawRectangle(pen, rectangle);
+            pen.Dispose();
             this.sh = (Brush) new SolidBrush(this._KeyBackColor);
             this.sm = (Brush) new SolidBrush(this._MouseBackColor);
             // With no hover, both arrows use KeyBackColor. The up arrow points from the top centre
@@ -305,6 +309,7 @@ namespace Microsoft.UI.MyContorls
             // mirrors it below mid-height.
             if (this.mState == myFigures.MouseState.None)
             {
+                this.sh.Dispose();
                 this.sh = (Brush) new SolidBrush(this._KeyBackColor);
                 // Apex x is the centre of the button column: width plus half of the remaining
                 // quarter.
@@ -396,6 +401,8 @@ namespace Microsoft.UI.MyContorls
             }
             stringFormat.LineAlignment = StringAlignment.Center;
             Font font = this.Font;
+            this.sh.Dispose();
+            this.sm.Dispose();
             this.sh = (Brush) new SolidBrush(this.ForeColor);
             string format = string.Empty;
             // Builds a format with Precision decimals: 0 gives "0", 1 gives "0.0", 3 gives
@@ -413,6 +420,8 @@ namespace Microsoft.UI.MyContorls
             // Text is centred on the text area; with Near or Far alignment the point is that
             // centre, not the area's edge.
             this.g.DrawString(this._Value.ToString(format), font, this.sh, this.width / 2f, (float) (this.Height / 2), stringFormat);
+            this.sh.Dispose();
+            stringFormat.Dispose();
         }
 
         protected override void OnMouseMove(MouseEventArgs e)

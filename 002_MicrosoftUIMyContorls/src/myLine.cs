@@ -46,11 +46,13 @@ namespace Microsoft.UI.MyContorls
             }
             set
             {
-                this._LinearScale = value;
-                // The value is stored even when outside 0 to 1; only the message is shown. A value
-                // over 1 would give channels above 255 in the blend.
-                if ((double) this._LinearScale >= 0.0 && (double) this._LinearScale <= 1.0)
+                // Only a value from 0 to 1 is kept; outside it the message is shown and the scale
+                // stays as it was, since a value over 1 would give channels above 255 in the blend.
+                if ((double) value >= 0.0 && (double) value <= 1.0)
+                {
+                    this._LinearScale = value;
                     this.Invalidate();
+                }
                 else
                     MessageBox.Show("属性值无效", "属性窗口", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             }
@@ -82,6 +84,7 @@ namespace Microsoft.UI.MyContorls
             // right.
             this.sh = (Brush) new LinearGradientBrush(rectangle, this._ForeColor, this.GetStartLinearColor(this._ForeColor), (float) this._Direction);
             this.g.FillRectangle(this.sh, rectangle);
+            this.sh.Dispose();
         }
 
         protected override void OnResize(EventArgs e)

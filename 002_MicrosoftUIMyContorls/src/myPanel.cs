@@ -113,8 +113,10 @@ namespace Microsoft.UI.MyContorls
             {
                 foreach (Control control in this.Controls)
                 {
-                    // Single throws if a child has not been recorded yet, for example one added
-                    // after the last paint.
+                    // A child not recorded yet, for example one added after the last paint, is left
+                    // as it is until a paint records it.
+                    if (!this.m_dicSize.ContainsKey(control))
+                        continue;
                     myPanel.InitSize initSize = Enumerable.Single<KeyValuePair<Control, myPanel.InitSize>>((IEnumerable<KeyValuePair<Control, myPanel.InitSize>>) this.m_dicSize, (Func<KeyValuePair<Control, myPanel.InitSize>, bool>) (k => (object) k.Key == (object) control)).Value;
                     if (this._isChangeWidth)
                         control.Width = (int) ((float) initSize.width * num1);

@@ -112,10 +112,10 @@ namespace Microsoft.UI.MyContorls
         ///  myButton类的带参构造函数
         /// </summary>
         /// <param name="container"></param>
-        public myButton(System.ComponentModel.IContainer container)
+        public myButton(System.ComponentModel.IContainer container) : this()
         {
-            // This constructor only registers with the container and builds components; it does
-            // not run the flat style or SetStyle setup of the parameterless constructor.
+            // The flat style and SetStyle setup come from the parameterless constructor; this one
+            // registers with the container and builds components.
             container.Add(this);
             InitializeComponent();
         }
@@ -130,10 +130,15 @@ namespace Microsoft.UI.MyContorls
         {
             set
             {
-                // The value is not clamped. GetStartLinearColor expects 0 to 1, and values outside
-                // that range can push a channel out of 0..255.
-                _BackGroundScale = value;
-                this.Invalidate();
+                // Only a value from 0 to 1 is kept. GetStartLinearColor expects 0 to 1, and values
+                // outside that range can push a channel out of 0..255.
+                if (value >= 0 && value <= 1)
+                {
+                    _BackGroundScale = value;
+                    this.Invalidate();
+                }
+                else
+                    MessageBox.Show("属性值无效", "属性窗口", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             }
             get
             {
@@ -278,10 +283,9 @@ namespace Microsoft.UI.MyContorls
         {
             set
             {
-                // This setter does not call Invalidate, so the change shows only at the next
-                // repaint. When the value is false, OnPaint draws neither the background nor the
-                // text.
+                // When the value is false, OnPaint draws neither the background nor the text.
                 _IsRoundCorners = value;
+                this.Invalidate();
             }
             get
             {
@@ -441,10 +445,10 @@ namespace Microsoft.UI.MyContorls
             //判断是否是圆角
             if (_IsRoundCorners)
             {
-                // Drawing uses e.ClipRectangle, not ClientRectangle. On a partial repaint, the
-                // shape and text are laid out inside the dirty region only.
-                Drawing(e.ClipRectangle, e.Graphics, color1);
-                DrawText(e.ClipRectangle, e.Graphics, color2);
+                // The shape and text are laid out on the whole client area, also when only part of
+                // it is repainted.
+                Drawing(this.ClientRectangle, e.Graphics, color1);
+                DrawText(this.ClientRectangle, e.Graphics, color2);
             }
         }
         /// <summary>
@@ -485,8 +489,8 @@ namespace Microsoft.UI.MyContorls
         /// <param name="e"></param>
         protected override void OnFontChanged(EventArgs e)
         {
-            // The base call is skipped, so FontChanged handlers and base font handling do not run
-            // here; the override only forces a repaint.
+            // The base call raises FontChanged; the override then forces a repaint.
+            base.OnFontChanged(e);
             Invalidate();
         }
         #endregion
@@ -529,6 +533,7 @@ namespace Microsoft.UI.MyContorls
                 //绘制带渐变、圆角、背景的按钮
                 g.FillPath(brush, DrawRoundRect(r.X, r.Y, r.Width, r.Height, _Radius));
             }
+            brush.Dispose();
         }
 
         /// <summary>
@@ -590,6 +595,7 @@ namespace Microsoft.UI.MyContorls
                 }
             }
             g.DrawString(this.Text, this.Font, textBrush, rc);
+            textBrush.Dispose();
         }
         #endregion
 
@@ -623,6 +629,12 @@ namespace Microsoft.UI.MyContorls
         private GraphicsPath DrawRoundRect(int x, int y, int width, int height, float radius)
         {
             GraphicsPath gp = new GraphicsPath();
+            // A radius of 0 or less gives square corners: an arc box of that size would throw.
+            if (radius <= 0)
+            {
+                gp.AddRectangle(new RectangleF(x, y, width - x, height - y));
+                return gp;
+            }
             // Each arc box is radius × radius, so the visible rounding is radius / 2. The right
             // and bottom arcs use width and height as absolute edges, which lines up only when x
             // and y are 0.

@@ -225,11 +225,13 @@ namespace Microsoft.UI.MyContorls
         {
             set
             {
-                _GradientDegree = value;
-                // An out-of-range value is still stored, and only a warning is shown. Rendering
-                // continues with that value at the next repaint.
-                if (_GradientDegree >= 0 && _GradientDegree <= 1)
+                // Only a value from 0 to 1 is kept; an out-of-range value shows a warning and
+                // leaves the degree as it was.
+                if (value >= 0 && value <= 1)
+                {
+                    _GradientDegree = value;
                     this.Invalidate();
+                }
                 else
                     MessageBox.Show("属性值无效", "属性窗口", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             }
@@ -342,6 +344,7 @@ namespace Microsoft.UI.MyContorls
         /// <param name="e"></param>
         protected override void OnFontChanged(EventArgs e)
         {
+            base.OnFontChanged(e);
             Invalidate();
         }
 
@@ -434,6 +437,7 @@ namespace Microsoft.UI.MyContorls
             //设置垂直方式
             strFormat.LineAlignment = StringAlignment.Center;
             Font fnt = this.Font;
+            sh.Dispose();
             sh = new System.Drawing.SolidBrush(this.ForeColor);
             // Builds a format string with Precision decimals: 0 gives "0", 1 gives "0.0", and 3
             // gives "0.000". ToString rounds to that many places. A negative Precision skips the
@@ -451,6 +455,8 @@ namespace Microsoft.UI.MyContorls
             }
             //画显示值
             g.DrawString(_Value.ToString(s), fnt, sh, width / 2, this.Height / 2, strFormat);
+            sh.Dispose();
+            strFormat.Dispose();
 
 
         }

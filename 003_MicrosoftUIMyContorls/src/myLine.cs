@@ -75,11 +75,13 @@ namespace Microsoft.UI.MyContorls
         {
             set
             {
-                _LinearScale = value;
-                // An out-of-range value is kept after the warning. GetStartLinearColor can then
-                // produce a channel outside 0..255 and throw on the next paint.
-                if (_LinearScale >= 0 && _LinearScale <= 1)
+                // Only a value from 0 to 1 is kept; an out-of-range one would make
+                // GetStartLinearColor produce a channel outside 0..255 and throw on the next paint.
+                if (value >= 0 && value <= 1)
+                {
+                    _LinearScale = value;
                     this.Invalidate();
+                }
                 else
                     MessageBox.Show("属性值无效", "属性窗口", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             }
@@ -130,6 +132,7 @@ namespace Microsoft.UI.MyContorls
             sh = new System.Drawing.Drawing2D.LinearGradientBrush(rt, _ForeColor, GetStartLinearColor(_ForeColor), (float)_Direction);
             //画渐变线条
             g.FillRectangle(sh, rt);
+            sh.Dispose();
         }
 
         /// <summary>

@@ -152,9 +152,12 @@ namespace Microsoft.UI.MyContorls
             get { return _ForeLinearScale; }
             set
             {
-                _ForeLinearScale = value;
-                if (_ForeLinearScale >= 0 && _ForeLinearScale <= 1.0f)
+                // Only a value from 0 to 1 is kept; outside it GetStartLinearColor would throw.
+                if (value >= 0 && value <= 1.0f)
+                {
+                    _ForeLinearScale = value;
                     Invalidate();
+                }
                 else
                     MessageBox.Show("属性值无效", "属性窗口", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             }
@@ -169,9 +172,11 @@ namespace Microsoft.UI.MyContorls
             get { return _BackLinearScale; }
             set
             {
-                _BackLinearScale = value;
-                if (_BackLinearScale >= 0 && _BackLinearScale <= 1.0)
+                if (value >= 0 && value <= 1.0)
+                {
+                    _BackLinearScale = value;
                     Invalidate();
+                }
                 else
                     MessageBox.Show("属性值无效", "属性窗口", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             }
@@ -252,9 +257,14 @@ namespace Microsoft.UI.MyContorls
             get { return _CircleLinearScale; }
             set
             {
-                _CircleLinearScale = value;
-                // Unlike the other scales, this one is not range checked.
-                Invalidate();
+                // Range checked like the other scales.
+                if (value >= 0 && value <= 1.0)
+                {
+                    _CircleLinearScale = value;
+                    Invalidate();
+                }
+                else
+                    MessageBox.Show("属性值无效", "属性窗口", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             }
         }
         
@@ -269,8 +279,9 @@ namespace Microsoft.UI.MyContorls
         /// </summary>     
         protected override void OnFontChanged(EventArgs e)
         {
-            // Repaints on font changes because the caption size and the text position depend on
-            // Font.
+            // Raises FontChanged, then repaints because the caption size and the text position
+            // depend on Font.
+            base.OnFontChanged(e);
             Invalidate();
         }
         #endregion
@@ -283,10 +294,9 @@ namespace Microsoft.UI.MyContorls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            // Percent is (Value + 1) / (Max + 1) rounded to 4 places and times 100, with Min left
-            // out. Example: Value 49, Max 99 gives 50 / 100 = 50%. Value 0 still shows 1%, and
-            // Value = Max always shows 100%.
-            double imgPercent = Math.Round((_Value + 1) / (_MaxNum + 1), 4) * 100;
+            // Percent is (Value - Min) / (Max - Min) rounded to 4 places and times 100. Example:
+            // Value 50 of 0..100 gives 50%. Value = Min shows 0%, and Value = Max shows 100%.
+            double imgPercent = Math.Round((_Value - _MinNum) / (_MaxNum - _MinNum), 4) * 100;
             g = e.Graphics;
             SetGraphics();//重新设置Graphics属性
 
@@ -347,9 +357,13 @@ namespace Microsoft.UI.MyContorls
                     sh = new LinearGradientBrush(recCenter, _ForeGroundColor, GetStartLinearColor(_ForeGroundColor, _ForeLinearScale), _Direction * (float)(360 - 3.6 * imgPercent));
                     pen = new Pen(sh, _LineWidth);
                     g.DrawArc(pen, recCenter, 0, -_Direction * (float)(360 - 3.6 * imgPercent));//绘制前景色
+                    pen.Dispose();
+                    sh.Dispose();
                     sh = new LinearGradientBrush(recCenter, _BackGroundColor, GetStartLinearColor(_BackGroundColor, _BackLinearScale), -_Direction * (float)(3.6 * imgPercent));
                     pen = new Pen(sh, _LineWidth);
                     g.DrawArc(pen, recCenter, 0, _Direction * (float)(3.6 * imgPercent));//绘制后景色  
+                    pen.Dispose();
+                    sh.Dispose();
                     break;
             }
 
@@ -357,8 +371,8 @@ namespace Microsoft.UI.MyContorls
             sp.Alignment = StringAlignment.Center;
             sp.LineAlignment = StringAlignment.Center;
             myFont = Font;
-            // A new brush and pen are created on every paint and stored in fields, and none of
-            // them are disposed here.
+            // A new brush and pen are created on every paint and stored in fields; each is
+            // disposed once drawn.
             sb = new SolidBrush(ForeColor);
             // With no caption, the percentage is centred. With a caption, the caption sits half a
             // line above the centre and the percentage half a line below it.
@@ -374,6 +388,9 @@ namespace Microsoft.UI.MyContorls
                 g.DrawString(pText, myFont, sb, Width / 2, (Height - size.Height) / 2, sp);
                 g.DrawString(imgPercent + "%", myFont, sb, Width / 2, (Height + size.Height) / 2, sp);
             }
+            sb.Dispose();
+            sp.Dispose();
+            cp.Dispose();
         }
 
         protected override void OnResize(EventArgs e)

@@ -23,6 +23,13 @@ namespace MyContorls.Tests
                 // edges keeps its scaled right and bottom edges (108, 72).
                 Assert.Equal(new Rectangle(36, 24, 72, 48), inner.Bounds);
                 Assert.Equal(new Rectangle(0, 0, 60, 40), corner.Bounds);
+
+                // A child added since the last paint is left as it is until a paint records it.
+                Button added = new Button { Bounds = new Rectangle(200, 100, 30, 20) };
+                panel.Controls.Add(added);
+                panel.Size = new Size(480, 240);
+                Assert.Equal(new Rectangle(200, 100, 30, 20), added.Bounds);
+                Assert.Equal(new Rectangle(48, 24, 96, 48), inner.Bounds);
             }
         }
     }

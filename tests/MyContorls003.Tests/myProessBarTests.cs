@@ -31,14 +31,36 @@ namespace MyContorls.Tests
             };
             using (Form form = Painting.Show(bar))
             {
-                // Value 24 of 0..99 is 25%: the background covers 0 to 90 degrees, clockwise
-                // from three o'clock, and the foreground the rest.
+                // Value 24 of 0..99 is about 24%: the background covers 0 to about 87 degrees,
+                // clockwise from three o'clock, and the foreground the rest.
                 bar.Value = 24;
                 Assert.True(Painting.Near(At(bar, 45, radius), Color.Blue), At(bar, 45, radius).ToString());
                 Assert.True(Painting.Near(At(bar, 225, radius), Color.Red), At(bar, 225, radius).ToString());
                 bar.Value = 74;
                 Assert.True(Painting.Near(At(bar, 225, radius), Color.Blue), At(bar, 225, radius).ToString());
                 Assert.True(Painting.Near(At(bar, 315, radius), Color.Red), At(bar, 315, radius).ToString());
+                // The minimum counts: 150 of 100..200 is half way, and the minimum itself is 0%.
+                bar.pMaxNum = 200;
+                bar.pMinNum = 100;
+                bar.Value = 150;
+                Assert.True(Painting.Near(At(bar, 135, radius), Color.Blue), At(bar, 135, radius).ToString());
+                Assert.True(Painting.Near(At(bar, 225, radius), Color.Red), At(bar, 225, radius).ToString());
+                bar.Value = 100;
+                Assert.True(Painting.Near(At(bar, 2, radius), Color.Red), At(bar, 2, radius).ToString());
+            }
+        }
+
+        [Fact]
+        public void ScalesOutsideZeroToOneAreRefused()
+        {
+            myProessBar bar = new myProessBar { Size = new Size(100, 100), pProessBarStyle = myProessBar.ProessBarStyle.Hollow };
+            using (Form form = Painting.Show(bar))
+            {
+                Painting.Refused(() => bar.CircleLinearScale = 2);
+                Painting.Refused(() => bar.ForeLinearScale = -1);
+                Painting.Refused(() => bar.BackLinearScale = 2);
+                Assert.Equal(new[] { 0.9f, 0.5f, 1f }, new[] { bar.CircleLinearScale, bar.ForeLinearScale, bar.BackLinearScale });
+                Painting.Draw(bar).Dispose();
             }
         }
     }

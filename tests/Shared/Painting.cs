@@ -30,6 +30,25 @@ namespace MyContorls.Tests
         }
 
         /// <summary>
+        /// Runs set, which is to show the controls' "属性值无效" warning, and closes the warning.
+        /// </summary>
+        public static void Refused(System.Action set)
+        {
+            bool warned = false;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                        if (form.Modal && form.Text == "属性窗口") { warned = true; form.Close(); break; }
+                };
+                timer.Start();
+                set();
+            }
+            Assert.True(warned, "no warning was shown");
+        }
+
+        /// <summary>
         /// Whether the pixel is near the colour, channel by channel.
         /// </summary>
         public static bool Near(Color pixel, Color colour, int tolerance = 40)

@@ -13,6 +13,11 @@ namespace MyContorls.Tests
             public void Hover() { OnMouseEnter(EventArgs.Empty); }
             public void Press() { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)); }
             public void Rest() { OnMouseLeave(EventArgs.Empty); }
+            public void PaintPart(Graphics graphics, Rectangle part)
+            {
+                OnPaintBackground(new PaintEventArgs(graphics, part));
+                OnPaint(new PaintEventArgs(graphics, part));
+            }
         }
 
         /// <summary>
@@ -57,6 +62,52 @@ namespace MyContorls.Tests
                 button.IsDrawPoint = true;
                 AssertPainted(button, new Point(96, 8), Color.Red, false);
                 AssertPainted(button, new Point(96, 20), Color.Red);
+            }
+        }
+
+        [Fact]
+        public void APartialRepaintAndASquareRadiusPaintTheWholeBody()
+        {
+            MouseButton button = NewButton();
+            using (Form form = Painting.Show(button))
+            {
+                // Only the right half is repainted, as after another window uncovered it: it
+                // looks as it does in a full paint.
+                Rectangle part = new Rectangle(50, 0, 50, 40);
+                using (Bitmap full = Painting.Draw(button))
+                using (Bitmap partial = new Bitmap(100, 40))
+                {
+                    using (Graphics graphics = Graphics.FromImage(partial))
+                    {
+                        graphics.SetClip(part);
+                        button.PaintPart(graphics, part);
+                    }
+                    for (int x = part.Left; x < part.Right; x += 3)
+                        for (int y = part.Top; y < part.Bottom; y += 3)
+                            Assert.True(Painting.Near(partial.GetPixel(x, y), full.GetPixel(x, y), 10), partial.GetPixel(x, y) + " at " + x + "," + y);
+                }
+
+                // Radius 0 gives square corners.
+                AssertPainted(button, new Point(2, 2), Color.Red, false);
+                button.Radius = 0;
+                AssertPainted(button, new Point(2, 2), Color.Red);
+            }
+        }
+
+        [Fact]
+        public void AFontChangeIsRaisedAndAGradientOutsideZeroToOneIsRefused()
+        {
+            MouseButton button = NewButton();
+            using (Form form = Painting.Show(button))
+            {
+                bool raised = false;
+                button.FontChanged += (sender, e) => raised = true;
+                button.Font = new Font(button.Font.FontFamily, 20);
+                Assert.True(raised);
+
+                Painting.Refused(() => button.BackGroundScale = 2);
+                Assert.Equal(0, button.BackGroundScale);
+                AssertPainted(button, new Point(15, 20), Color.Red);
             }
         }
     }

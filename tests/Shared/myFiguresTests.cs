@@ -30,5 +30,17 @@ namespace MyContorls.Tests
                 Assert.Equal(0.75, figures.Value);
             }
         }
+
+        [Fact]
+        public void AGradientDegreeOutsideZeroToOneIsRefused()
+        {
+            myFigures figures = new myFigures { IsGradient = true, GradientDegree = 0.5f };
+            using (Form form = Painting.Show(figures))
+            {
+                Painting.Refused(() => figures.GradientDegree = 2);
+                Assert.Equal(0.5f, figures.GradientDegree);
+                Painting.Draw(figures).Dispose();
+            }
+        }
     }
 }
