@@ -698,15 +698,17 @@ namespace Microsoft.UI.MyContorls
                 g.FillPolygon(brush, pointPolygon); //绘制三角形
                 // The body is narrowed by PointSize + spacing so the triangle fills the gap on the
                 // right. Height loses spacing/2 by integer division, so both 2 and 3 take off 1.
-                g.FillPath(brush, DrawRoundRect(r.X, r.Y, r.Width - (PointSize + _DistanceSpacing), r.Height - _DistanceSpacing / 2, Radius)); //绘制圆角
+                using (GraphicsPath path = DrawRoundRect(r.X, r.Y, r.Width - (PointSize + _DistanceSpacing), r.Height - _DistanceSpacing / 2, Radius))
+                    g.FillPath(brush, path); //绘制圆角
                 if (_IsShowBoder)
                 {
                     g.DrawPolygon(PenBorder, pointPolygon);    //绘制三角形边框
                     // The border path is moved in by the pen width on the top and left and
                     // shortened on the right and bottom, so the stroke stays inside the painted
                     // area.
-                    g.DrawPath(PenBorder, DrawRoundRect(r.X + Boder, r.Y + Boder, r.Width - (PointSize + _DistanceSpacing) - Boder,
-                                  r.Height - _DistanceSpacing / 2 - Boder, Radius)); //绘制圆角边框
+                    using (GraphicsPath path = DrawRoundRect(r.X + Boder, r.Y + Boder, r.Width - (PointSize + _DistanceSpacing) - Boder,
+                                  r.Height - _DistanceSpacing / 2 - Boder, Radius))
+                        g.DrawPath(PenBorder, path); //绘制圆角边框
                 }
             }
 
@@ -724,16 +726,19 @@ namespace Microsoft.UI.MyContorls
                     g.DrawPolygon(PenBorder, pointPolygon);    //绘制三角形边框
                     // The square-cornered body still gets a rounded border path, built from the
                     // same size as in the rounded case.
-                    g.DrawPath(PenBorder, DrawRoundRect(r.X + Boder, r.Y + Boder, r.Width - (PointSize + _DistanceSpacing) - Boder,
-                                 r.Height - _DistanceSpacing / 2 - Boder, Radius)); //绘制圆角边框
+                    using (GraphicsPath path = DrawRoundRect(r.X + Boder, r.Y + Boder, r.Width - (PointSize + _DistanceSpacing) - Boder,
+                                 r.Height - _DistanceSpacing / 2 - Boder, Radius))
+                        g.DrawPath(PenBorder, path); //绘制圆角边框
                 }
             }
 
             else if (!IsDrawPoint && _IsFillet)  //不绘制尖角且需要圆角
             {
-                g.FillPath(brush, DrawRoundRect(r.X, r.Y, r.Width, r.Height, Radius)); //绘制圆角
+                using (GraphicsPath path = DrawRoundRect(r.X, r.Y, r.Width, r.Height, Radius))
+                    g.FillPath(brush, path); //绘制圆角
                 if (_IsShowBoder)
-                    g.DrawPath(PenBorder, DrawRoundRect(r.X + Boder, r.Y + Boder, r.Width - Boder, r.Height - Boder, Radius)); //绘制圆角边框
+                    using (GraphicsPath path = DrawRoundRect(r.X + Boder, r.Y + Boder, r.Width - Boder, r.Height - Boder, Radius))
+                        g.DrawPath(PenBorder, path); //绘制圆角边框
             }
 
             else //不绘制尖角且不需要圆角

@@ -287,15 +287,19 @@ namespace Microsoft.UI.MyContorls
             switch (this._GradientDirection)
             {
                 case myFigures.Direction.top:
+                    this.lgb?.Dispose();
                     this.lgb = new LinearGradientBrush(this.rt, this._ForeBackColor, this.GetStartLinearColor(this._ForeBackColor), 270f);
                     break;
                 case myFigures.Direction.bottom:
+                    this.lgb?.Dispose();
                     this.lgb = new LinearGradientBrush(this.rt, this._ForeBackColor, this.GetStartLinearColor(this._ForeBackColor), 90f);
                     break;
                 case myFigures.Direction.left:
+                    this.lgb?.Dispose();
                     this.lgb = new LinearGradientBrush(this.rt, this._ForeBackColor, this.GetStartLinearColor(this._ForeBackColor), 180f);
                     break;
                 case myFigures.Direction.right:
+                    this.lgb?.Dispose();
                     this.lgb = new LinearGradientBrush(this.rt, this._ForeBackColor, this.GetStartLinearColor(this._ForeBackColor), 360f);
                     break;
             }

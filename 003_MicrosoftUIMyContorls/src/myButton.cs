@@ -526,12 +526,14 @@ namespace Microsoft.UI.MyContorls
 
                 // The body is narrowed by PointSize + DistanceSpacing to leave room for the tip.
                 // Integer division makes DistanceSpacing / 2 equal 1 for the default of 2.
-                g.FillPath(brush, DrawRoundRect(r.X, r.Y, r.Width - (_PointSize + _DistanceSpacing), r.Height-_DistanceSpacing / 2, _Radius));
+                using (GraphicsPath path = DrawRoundRect(r.X, r.Y, r.Width - (_PointSize + _DistanceSpacing), r.Height-_DistanceSpacing / 2, _Radius))
+                    g.FillPath(brush, path);
             }
             else
             {
                 //绘制带渐变、圆角、背景的按钮
-                g.FillPath(brush, DrawRoundRect(r.X, r.Y, r.Width, r.Height, _Radius));
+                using (GraphicsPath path = DrawRoundRect(r.X, r.Y, r.Width, r.Height, _Radius))
+                    g.FillPath(brush, path);
             }
             brush.Dispose();
         }

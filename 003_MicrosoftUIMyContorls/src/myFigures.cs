@@ -370,17 +370,21 @@ namespace Microsoft.UI.MyContorls
                 case Direction.bottom:
                     // Each direction maps to a brush angle, and 360 is equivalent to 0. When
                     // IsGradient is false, both end colours are equal, so the fill is flat.
+                    lgb?.Dispose();
                     lgb = new System.Drawing.Drawing2D.LinearGradientBrush(rt, _ForeBackColor, GetStartLinearColor(_ForeBackColor), 90);
                     break;
                 case Direction.top:
+                    lgb?.Dispose();
                     lgb = new System.Drawing.Drawing2D.LinearGradientBrush(rt, _ForeBackColor, GetStartLinearColor(_ForeBackColor), 270);
                     break;
                 case Direction.left:
+                    lgb?.Dispose();
                     lgb = new System.Drawing.Drawing2D.LinearGradientBrush(rt, _ForeBackColor, GetStartLinearColor(_ForeBackColor), 180);
                     break;
                 case Direction.right:
                     // A Direction value outside these four cases leaves lgb from the previous
                     // paint, or null on the first paint.
+                    lgb?.Dispose();
                     lgb = new System.Drawing.Drawing2D.LinearGradientBrush(rt, _ForeBackColor, GetStartLinearColor(_ForeBackColor), 360);
                     break;
                
