@@ -497,7 +497,7 @@ namespace MakeConfirmation
                     if (i != dataTable.Rows.Count - 1)
                     {
                         p3 = doc.CreateParagraph();
-                        p3.CreateRun().AddBreak();
+                        p3.CreateRun().AddBreak(BreakType.PAGE);
                     }
                     // Same progress key as the Word version: done over total after each letter.
                     WritePrivateProfileString("process", "pro", (i + 1) + "/" + dataTable.Rows.Count, path);
@@ -1374,7 +1374,7 @@ namespace MakeConfirmation
         #region 银行询证函（NPOI方式）             
         /// <summary>
         /// NPOI counterpart of MakeBankWord. It builds the same sections, prints a sender line from
-        /// column 10, and puts the 结论 table after a break.
+        /// column 10, and puts the 结论 table after a page break.
         /// </summary>
         private void MakeBankNPOI(string savepath, string sn)
         {
@@ -1897,9 +1897,9 @@ namespace MakeConfirmation
                     r3.FontSize = 11;
                     r3.SetText("电话：\t");
                     p3 = doc.CreateParagraph();
-                    // The break run comes first in this paragraph, so the heading that follows it
-                    // in the same paragraph starts after the break.
-                    p3.CreateRun().AddBreak();
+                    // The page break run comes first in this paragraph, so the heading that follows
+                    // it in the same paragraph starts the bank's part on a new page.
+                    p3.CreateRun().AddBreak(BreakType.PAGE);
                     p3.Alignment = ParagraphAlignment.CENTER;
                     p3.FirstLineIndent = 400;
                     r3 = p3.CreateRun();
@@ -1955,7 +1955,7 @@ namespace MakeConfirmation
                     if (i != dataTable.Rows.Count - 1)
                     {
                         p3 = doc.CreateParagraph();
-                        p3.CreateRun().AddBreak();
+                        p3.CreateRun().AddBreak(BreakType.PAGE);
                     }
                     WritePrivateProfileString("process", "pro", (i + 1) + "/" + dataTable.Rows.Count, path);
                     Thread.Sleep(100);
