@@ -484,6 +484,16 @@ namespace Microsoft.UI.MyContorls
             base.OnMouseDown(mevent);
         }
         /// <summary>
+        /// 鼠标抬起时
+        /// </summary>
+        /// <param name="mevent"></param>
+        protected override void OnMouseUp(MouseEventArgs mevent)
+        {
+            //修改按钮画图模式
+            _PaintModel = model.Enter;
+            base.OnMouseUp(mevent);
+        }
+        /// <summary>
         /// 更改控件字体
         /// </summary>
         /// <param name="e"></param>
@@ -516,11 +526,10 @@ namespace Microsoft.UI.MyContorls
             {
                 // The tip triangle spans 1 to 3 PointSize down from the top, with its apex at 2
                 // PointSize on the right edge. With the defaults (10, 2), the points are
-                // (width-12, 10), (width-12, 30) and (width, 20). The x values use r.Width with no
-                // r.X offset.
-                PointF pf1 = new PointF(r.Width - (_PointSize + _DistanceSpacing), r.Y + _PointSize);
-                PointF pf2 = new PointF(r.Width - (_PointSize + _DistanceSpacing), r.Y + 3 * _PointSize);
-                PointF pf3 = new PointF(r.Width , r.Y + 2 * _PointSize);
+                // (width-12, 10), (width-12, 30) and (width, 20), offset by r.X and r.Y.
+                PointF pf1 = new PointF(r.X + r.Width - (_PointSize + _DistanceSpacing), r.Y + _PointSize);
+                PointF pf2 = new PointF(r.X + r.Width - (_PointSize + _DistanceSpacing), r.Y + 3 * _PointSize);
+                PointF pf3 = new PointF(r.X + r.Width , r.Y + 2 * _PointSize);
                 PointF[] pfs = { pf1, pf2, pf3 };
                 g.FillPolygon(brush, pfs);
 
@@ -624,8 +633,8 @@ namespace Microsoft.UI.MyContorls
         /// </summary>
         /// <param name="x">开始的x坐标</param>
         /// <param name="y">开始的y坐标</param>
-        /// <param name="width">结束的x坐标</param>
-        /// <param name="height">结束的y坐标</param>
+        /// <param name="width">宽度</param>
+        /// <param name="height">高度</param>
         /// <param name="radius">圆角半径</param>
         /// <returns></returns>
         private GraphicsPath DrawRoundRect(int x, int y, int width, int height, float radius)
@@ -634,16 +643,15 @@ namespace Microsoft.UI.MyContorls
             // A radius of 0 or less gives square corners: an arc box of that size would throw.
             if (radius <= 0)
             {
-                gp.AddRectangle(new RectangleF(x, y, width - x, height - y));
+                gp.AddRectangle(new RectangleF(x, y, width, height));
                 return gp;
             }
             // Each arc box is radius × radius, so the visible rounding is radius / 2. The right
-            // and bottom arcs use width and height as absolute edges, which lines up only when x
-            // and y are 0.
+            // and bottom arcs sit at x + width and y + height.
             gp.AddArc(x, y, radius, radius, 180, 90);          //左上角
-            gp.AddArc(width - radius, y, radius, radius, 270, 90); //右上角
-            gp.AddArc(width - radius, height - radius, radius, radius, 0, 90);//右下角
-            gp.AddArc(x, height - radius, radius, radius, 90, 90); //左下角
+            gp.AddArc(x + width - radius, y, radius, radius, 270, 90); //右上角
+            gp.AddArc(x + width - radius, y + height - radius, radius, radius, 0, 90);//右下角
+            gp.AddArc(x, y + height - radius, radius, radius, 90, 90); //左下角
             // Closing the figure joins the four corner arcs with straight edges.
             gp.CloseAllFigures();
             return gp;
