@@ -81,6 +81,8 @@ namespace MakeConfirmation
                 Microsoft.Office.Interop.Word._Application wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                 // A new document starts with one empty paragraph. The first letter writes into it,
                 // and each later letter starts in the paragraph left after the page break.
+                try
+                {
                 Microsoft.Office.Interop.Word._Document wordDoc = wordApp.Documents.Add(ref Nothing, ref Nothing, ref Nothing, ref Nothing);
                 // Each pass follows the same rhythm: format Paragraphs.Last, set its text, then
                 // call Paragraphs.Add. The new paragraph carries over the previous paragraph's
@@ -241,11 +243,15 @@ namespace MakeConfirmation
                     // seconds.
                     Thread.Sleep(100);
                 }
-                // Save, then close the document, then quit Word. All three happen only after the
-                // last letter.
+                // Save, then close the document, then quit Word. Save and close happen only after
+                // the last letter; Quit runs in finally, so Word also quits when a letter fails.
                 wordDoc.SaveAs(ref filename, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing);
                 wordDoc.Close(ref Nothing, ref Nothing, ref Nothing);
-                wordApp.Quit(ref Nothing, ref Nothing, ref Nothing);
+                }
+                finally
+                {
+                    wordApp.Quit(ref Nothing, ref Nothing, ref Nothing);
+                }
                 // Opens the saved file with whatever program is associated with the extension.
                 System.Diagnostics.Process.Start(filename.ToString());
             }
@@ -534,6 +540,8 @@ namespace MakeConfirmation
                 object Nothing = System.Reflection.Missing.Value;
                 //首先创建Application对象
                 Microsoft.Office.Interop.Word._Application wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
+                try
+                {
                 Microsoft.Office.Interop.Word._Document wordDoc = wordApp.Documents.Add(ref Nothing, ref Nothing, ref Nothing, ref Nothing);
                 for (int j = 0; j < dt.Rows.Count; j++)
                 {
@@ -1365,7 +1373,11 @@ namespace MakeConfirmation
                 }
                 wordDoc.SaveAs(ref filename, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing, ref Nothing);
                 wordDoc.Close(ref Nothing, ref Nothing, ref Nothing);
-                wordApp.Quit(ref Nothing, ref Nothing, ref Nothing);
+                }
+                finally
+                {
+                    wordApp.Quit(ref Nothing, ref Nothing, ref Nothing);
+                }
                 System.Diagnostics.Process.Start(filename.ToString());
             }
             DB_Close();
