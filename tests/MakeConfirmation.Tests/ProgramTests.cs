@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using NPOI.OpenXmlFormats.Wordprocessing;
 using NPOI.XWPF.UserModel;
 using Xunit;
 
@@ -60,6 +61,11 @@ namespace MakeConfirmation.Tests
                 return new XWPFDocument(stream);
         }
 
+        static int PageBreaks(XWPFDocument doc)
+        {
+            return doc.Paragraphs.SelectMany(p => p.Runs).SelectMany(r => r.GetCTR().Items.OfType<CT_Br>()).Count(b => b.type == ST_BrType.page);
+        }
+
         [Fact]
         public void EnterpriseLettersThroughWord()
         {
@@ -101,6 +107,8 @@ namespace MakeConfirmation.Tests
                 Assert.Contains("函证号：Q001", paragraphs);
                 Assert.Contains("函证号：Q002", paragraphs);
                 Assert.Contains("丙公司：", paragraphs);
+                // The second letter starts on a new page.
+                Assert.Equal(1, PageBreaks(doc));
                 // Each letter has its detail table and its reply table.
                 Assert.Equal(4, doc.Tables.Count);
                 Assert.Equal(3, doc.Tables[0].Rows.Count);
@@ -148,6 +156,9 @@ namespace MakeConfirmation.Tests
                 Assert.Contains("编号：B001", paragraphs);
                 Assert.Contains("编号：B002", paragraphs);
                 Assert.Contains(paragraphs, p => p.StartsWith("本公司聘请的信达会计师事务所正在对本公司2021年度"));
+                // As in the Word version: the bank's part of each letter on a page of its own, and
+                // one more break between the letters.
+                Assert.Equal(3, PageBreaks(doc));
 
                 XWPFTable[] accountTables = doc.Tables.Where(t => t.GetRow(0).GetTableCells().Count == 11).ToArray();
                 Assert.Equal(2, accountTables.Length);
