@@ -12,11 +12,11 @@ namespace Microsoft.UI.MyContorls
     public class myPanel : Panel
     {
         private Size m_szInit = new Size(0, 0);
-        private Dictionary<Control, myPanel.InitSize> m_dicSize = new Dictionary<Control, myPanel.InitSize>();
+        private Dictionary<Control, InitSize> m_dicSize = new Dictionary<Control, InitSize>();
         private bool _isAutosuit = true;
         private bool _isChangeWidth = true;
         private bool _isChangeHeight = true;
-        private IContainer components = (IContainer) null;
+        private IContainer components = null;
 
         public myPanel()
         {
@@ -25,7 +25,7 @@ namespace Microsoft.UI.MyContorls
 
         public myPanel(IContainer container)
         {
-            container.Add((IComponent) this);
+            container.Add(this);
             this.InitializeComponent();
             this.SetStyle(ControlStyles.UserPaint, true);
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
@@ -78,9 +78,9 @@ namespace Microsoft.UI.MyContorls
         {
             foreach (Control control in ctrl.Controls)
             {
-                if (!Enumerable.Contains<Control>((IEnumerable<Control>) this.m_dicSize.Keys, control))
+                if (!this.m_dicSize.Keys.Contains(control))
                 {
-                    myPanel.InitSize initSize;
+                    InitSize initSize;
                     initSize.width = control.Width;
                     initSize.height = control.Height;
                     initSize.top = control.Top;
@@ -97,7 +97,7 @@ namespace Microsoft.UI.MyContorls
             base.OnPaint(e);
             // Child sizes are recorded on paint, only for controls not seen before, so a control
             // added later is scaled from its size at first paint.
-            this.GetInitSize((Control) this);
+            this.GetInitSize(this);
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -107,8 +107,8 @@ namespace Microsoft.UI.MyContorls
             if (this.m_szInit.Width == 0)
                 this.m_szInit = this.Size;
             // Scale factors against the reference size: going from 200 to 300 wide gives 1.5.
-            float num1 = (float) this.Width / (float) this.m_szInit.Width;
-            float num2 = (float) this.Height / (float) this.m_szInit.Height;
+            float widthScale = (float) this.Width / this.m_szInit.Width;
+            float heightScale = (float) this.Height / this.m_szInit.Height;
             if (this._isAutosuit && this.m_dicSize.Count > 0)
             {
                 foreach (Control control in this.Controls)
@@ -117,18 +117,18 @@ namespace Microsoft.UI.MyContorls
                     // as it is until a paint records it.
                     if (!this.m_dicSize.ContainsKey(control))
                         continue;
-                    myPanel.InitSize initSize = Enumerable.Single<KeyValuePair<Control, myPanel.InitSize>>((IEnumerable<KeyValuePair<Control, myPanel.InitSize>>) this.m_dicSize, (Func<KeyValuePair<Control, myPanel.InitSize>, bool>) (k => (object) k.Key == (object) control)).Value;
+                    InitSize initSize = this.m_dicSize.Single(k => k.Key == control).Value;
                     if (this._isChangeWidth)
-                        control.Width = (int) ((float) initSize.width * num1);
+                        control.Width = (int) (initSize.width * widthScale);
                     if (this._isChangeHeight)
-                        control.Height = (int) ((float) initSize.height * num2);
+                        control.Height = (int) (initSize.height * heightScale);
                     // A control at the left edge stays at 0; any other keeps its right edge scaled
                     // and hangs the new width from it. For right 100, width 40 and factor 1.5,
                     // Left becomes 150 - 60 = 90.
-                    control.Left = (int) ((float) initSize.left * num1 == 0f ? (float) initSize.left * num1 : (float) initSize.right * num1 - (float) control.Width);
+                    control.Left = (int) (initSize.left * widthScale == 0f ? initSize.left * widthScale : initSize.right * widthScale - control.Width);
                     // The same rule applies vertically, anchoring to the scaled bottom edge unless
                     // the control touches the top.
-                    control.Top = (int) ((float) initSize.top * num2 == 0f ? (float) initSize.top * num2 : (float) initSize.bottom * num2 - (float) control.Height);
+                    control.Top = (int) (initSize.top * heightScale == 0f ? initSize.top * heightScale : initSize.bottom * heightScale - control.Height);
                 }
             }
             base.OnSizeChanged(e);
@@ -143,7 +143,7 @@ namespace Microsoft.UI.MyContorls
 
         private void InitializeComponent()
         {
-            this.components = (IContainer) new Container();
+            this.components = new Container();
         }
 
         private struct InitSize
