@@ -13,8 +13,8 @@ namespace Microsoft.UI.MyContorls
         private Brush sh;
         private Color _ForeColor = Color.Blue;
         private float _LinearScale = 0.5f;
-        private myLine.GradientDirection _Direction = myLine.GradientDirection.left;
-        private IContainer components = (IContainer) null;
+        private GradientDirection _Direction = GradientDirection.left;
+        private IContainer components = null;
 
         public myLine()
         {
@@ -48,7 +48,7 @@ namespace Microsoft.UI.MyContorls
             {
                 // Only a value from 0 to 1 is kept; outside it the message is shown and the scale
                 // stays as it was, since a value over 1 would give channels above 255 in the blend.
-                if ((double) value >= 0.0 && (double) value <= 1.0)
+                if (value >= 0 && value <= 1)
                 {
                     this._LinearScale = value;
                     this.Invalidate();
@@ -60,7 +60,7 @@ namespace Microsoft.UI.MyContorls
 
         [Category("自定义属性")]
         [Description("线条渐变方向")]
-        public myLine.GradientDirection Direction
+        public GradientDirection Direction
         {
             get
             {
@@ -82,7 +82,7 @@ namespace Microsoft.UI.MyContorls
             // The enum values are the gradient angles in degrees and are passed straight to the
             // brush. left = 0 puts the chosen colour on the left and the lighter blend on the
             // right.
-            this.sh = (Brush) new LinearGradientBrush(rectangle, this._ForeColor, this.GetStartLinearColor(this._ForeColor), (float) this._Direction);
+            this.sh = new LinearGradientBrush(rectangle, this._ForeColor, this.GetStartLinearColor(this._ForeColor), (float) this._Direction);
             this.g.FillRectangle(this.sh, rectangle);
             this.sh.Dispose();
         }
@@ -98,7 +98,7 @@ namespace Microsoft.UI.MyContorls
         {
             // Lightens each channel toward white by LinearScale; blue (0,0,255) at 0.5 becomes
             // (127,127,255). There is always a gradient here, unlike myFigures.
-            return Color.FromArgb((int) ((float) EndLinearColor.R + (float) (255 - EndLinearColor.R) * this._LinearScale), (int) ((float) EndLinearColor.G + (float) (255 - EndLinearColor.G) * this._LinearScale), (int) ((float) EndLinearColor.B + (float) (255 - EndLinearColor.B) * this._LinearScale));
+            return Color.FromArgb((int) (EndLinearColor.R + (255 - EndLinearColor.R) * this._LinearScale), (int) (EndLinearColor.G + (255 - EndLinearColor.G) * this._LinearScale), (int) (EndLinearColor.B + (255 - EndLinearColor.B) * this._LinearScale));
         }
 
         private void SetGraphics(Graphics g)
