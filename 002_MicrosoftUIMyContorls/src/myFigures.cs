@@ -25,7 +25,7 @@ namespace Microsoft.UI.MyContorls
         private int _BoderWidth = 1;
         private double _Value;
         private int _Precision;
-        private myFigures.Direction _GradientDirection = myFigures.Direction.bottom;
+        private Direction _GradientDirection = Direction.bottom;
         private Color _ForeBackColor = SystemColors.ControlDark;
         private Color _KeyBackColor = Color.Blue;
         private Color _MouseBackColor = Color.BlueViolet;
@@ -33,9 +33,9 @@ namespace Microsoft.UI.MyContorls
         private bool _IsGradient = false;
         private float _GradientDegree = 0.6f;
         private int _DistanceSpacing = 2;
-        private myFigures.AlignmentX _LevelAlignment = myFigures.AlignmentX.Center;
-        private myFigures.MouseState mState = myFigures.MouseState.None;
-        private IContainer components = (IContainer) null;
+        private AlignmentX _LevelAlignment = AlignmentX.Center;
+        private MouseState mState = MouseState.None;
+        private IContainer components = null;
 
         public myFigures()
         {
@@ -122,7 +122,7 @@ namespace Microsoft.UI.MyContorls
 
         [Category("自定义属性")]
         [Description("渐变方向")]
-        public myFigures.Direction GradientDirection
+        public Direction GradientDirection
         {
             get
             {
@@ -222,7 +222,7 @@ namespace Microsoft.UI.MyContorls
             {
                 // Only a value from 0 to 1 is kept; an out-of-range value shows a message box and
                 // leaves the degree as it was.
-                if ((double) value >= 0.0 && (double) value <= 1.0)
+                if (value >= 0 && value <= 1)
                 {
                     this._GradientDegree = value;
                     this.Invalidate();
@@ -249,7 +249,7 @@ namespace Microsoft.UI.MyContorls
 
         [Description("水平对齐方式")]
         [Category("自定义属性")]
-        public myFigures.AlignmentX LevelAlignment
+        public AlignmentX LevelAlignment
         {
             get
             {
@@ -274,114 +274,114 @@ namespace Microsoft.UI.MyContorls
             // The text area takes the left three quarters of the width; the arrow buttons share
             // the remaining quarter. For Width 175 this gives width 131.25 and a button column of
             // 43.75.
-            this.width = (float) ((double) this.Width * 0.75);
+            this.width = (float) (this.Width * 0.75);
             this.g = e.Graphics;
             this.SetGraphics(this.g);
-            this.rt = new RectangleF(0.0f, 0.0f, this.width, (float) this.Height);
+            this.rt = new RectangleF(0, 0, this.width, this.Height);
             // The border rectangle starts at the border width and is shortened by it, so a thicker
             // pen stays inside the control. For Height 50 and width 2 the box is 2..48 high.
-            Rectangle rectangle = new Rectangle(this._BoderWidth, this._BoderWidth, (int) (this.width - (float) this._BoderWidth), this.Height - this._BoderWidth * 2);
-            Pen pen = new Pen(this._BoderColor, (float) this._BoderWidth);
+            Rectangle rectangle = new Rectangle(this._BoderWidth, this._BoderWidth, (int) (this.width - this._BoderWidth), this.Height - this._BoderWidth * 2);
+            Pen pen = new Pen(this._BoderColor, this._BoderWidth);
             // Angles follow GDI+ convention, clockwise from the x axis, so 90 puts the first color
             // at the top and the lighter color at the bottom. The brush is created on every paint.
             switch (this._GradientDirection)
             {
-                case myFigures.Direction.top:
+                case Direction.top:
                     this.lgb?.Dispose();
                     this.lgb = new LinearGradientBrush(this.rt, this._ForeBackColor, this.GetStartLinearColor(this._ForeBackColor), 270f);
                     break;
-                case myFigures.Direction.bottom:
+                case Direction.bottom:
                     this.lgb?.Dispose();
                     this.lgb = new LinearGradientBrush(this.rt, this._ForeBackColor, this.GetStartLinearColor(this._ForeBackColor), 90f);
                     break;
-                case myFigures.Direction.left:
+                case Direction.left:
                     this.lgb?.Dispose();
                     this.lgb = new LinearGradientBrush(this.rt, this._ForeBackColor, this.GetStartLinearColor(this._ForeBackColor), 180f);
                     break;
-                case myFigures.Direction.right:
+                case Direction.right:
                     this.lgb?.Dispose();
                     this.lgb = new LinearGradientBrush(this.rt, this._ForeBackColor, this.GetStartLinearColor(this._ForeBackColor), 360f);
                     break;
             }
-            this.g.FillRectangle((Brush) this.lgb, this.rt);
+            this.g.FillRectangle(this.lgb, this.rt);
             this.g.DrawRectangle(pen, rectangle);
             pen.Dispose();
-            this.sh = (Brush) new SolidBrush(this._KeyBackColor);
-            this.sm = (Brush) new SolidBrush(this._MouseBackColor);
+            this.sh = new SolidBrush(this._KeyBackColor);
+            this.sm = new SolidBrush(this._MouseBackColor);
             // With no hover, both arrows use KeyBackColor. The up arrow points from the top centre
             // of the button column down to mid-height less half the spacing; the down arrow
             // mirrors it below mid-height.
-            if (this.mState == myFigures.MouseState.None)
+            if (this.mState == MouseState.None)
             {
                 this.sh.Dispose();
-                this.sh = (Brush) new SolidBrush(this._KeyBackColor);
+                this.sh = new SolidBrush(this._KeyBackColor);
                 // Apex x is the centre of the button column: width plus half of the remaining
                 // quarter.
-                this.po = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) this._DistanceSpacing);
+                this.po = new PointF(this.width + (this.Width - this.width) / 2f, this._DistanceSpacing);
                 // Integer division happens before the cast, so an odd Height minus spacing loses
                 // half a pixel.
-                this.pi = new PointF(this.width + (float) this._DistanceSpacing, (float) ((this.Height - this._DistanceSpacing) / 2));
-                this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) ((this.Height - this._DistanceSpacing) / 2));
+                this.pi = new PointF(this.width + this._DistanceSpacing, (this.Height - this._DistanceSpacing) / 2);
+                this.pn = new PointF(this.Width - this._DistanceSpacing, (this.Height - this._DistanceSpacing) / 2);
                 this.pt = new PointF[3] { this.po, this.pi, this.pn };
                 this.g.FillPolygon(this.sh, this.pt);
-                this.po = new PointF(this.width + (float) this._DistanceSpacing, (float) ((this.Height + this._DistanceSpacing) / 2));
-                this.pi = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) (this.Height - this._DistanceSpacing));
-                this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) ((this.Height + this._DistanceSpacing) / 2));
+                this.po = new PointF(this.width + this._DistanceSpacing, (this.Height + this._DistanceSpacing) / 2);
+                this.pi = new PointF(this.width + (this.Width - this.width) / 2f, this.Height - this._DistanceSpacing);
+                this.pn = new PointF(this.Width - this._DistanceSpacing, (this.Height + this._DistanceSpacing) / 2);
                 this.pt = new PointF[3] { this.po, this.pi, this.pn };
                 this.g.FillPolygon(this.sh, this.pt);
             }
-            else if (this.mState == myFigures.MouseState.Up)
+            else if (this.mState == MouseState.Up)
             {
                 if (this._IsSize)
                 {
-                    this.po = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) this._DistanceSpacing);
-                    this.pi = new PointF(this.width + (float) this._DistanceSpacing, (float) (int) ((double) ((this.Height - this._DistanceSpacing) / 2) + (double) (this.Height / 2 - this._DistanceSpacing) * 0.2));
-                    this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) (int) ((double) ((this.Height - this._DistanceSpacing) / 2) + (double) (this.Height / 2 - this._DistanceSpacing) * 0.2));
+                    this.po = new PointF(this.width + (this.Width - this.width) / 2f, this._DistanceSpacing);
+                    this.pi = new PointF(this.width + this._DistanceSpacing, (int) ((this.Height - this._DistanceSpacing) / 2 + (this.Height / 2 - this._DistanceSpacing) * 0.2));
+                    this.pn = new PointF(this.Width - this._DistanceSpacing, (int) ((this.Height - this._DistanceSpacing) / 2 + (this.Height / 2 - this._DistanceSpacing) * 0.2));
                     this.pt = new PointF[3] { this.po, this.pi, this.pn };
                     this.g.FillPolygon(this.sh, this.pt);
-                    this.po = new PointF(this.width + (float) this._DistanceSpacing, (float) (int) ((double) ((this.Height + this._DistanceSpacing) / 2) + (double) (this.Height / 2 - this._DistanceSpacing) * 0.2));
-                    this.pi = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) (this.Height - this._DistanceSpacing));
-                    this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) (int) ((double) ((this.Height + this._DistanceSpacing) / 2) + (double) (this.Height / 2 - this._DistanceSpacing) * 0.2));
+                    this.po = new PointF(this.width + this._DistanceSpacing, (int) ((this.Height + this._DistanceSpacing) / 2 + (this.Height / 2 - this._DistanceSpacing) * 0.2));
+                    this.pi = new PointF(this.width + (this.Width - this.width) / 2f, this.Height - this._DistanceSpacing);
+                    this.pn = new PointF(this.Width - this._DistanceSpacing, (int) ((this.Height + this._DistanceSpacing) / 2 + (this.Height / 2 - this._DistanceSpacing) * 0.2));
                     this.pt = new PointF[3] { this.po, this.pi, this.pn };
                     this.g.FillPolygon(this.sh, this.pt);
                 }
                 else
                 {
-                    this.po = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) this._DistanceSpacing);
-                    this.pi = new PointF(this.width + (float) this._DistanceSpacing, (float) ((this.Height - this._DistanceSpacing) / 2));
-                    this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) ((this.Height - this._DistanceSpacing) / 2));
+                    this.po = new PointF(this.width + (this.Width - this.width) / 2f, this._DistanceSpacing);
+                    this.pi = new PointF(this.width + this._DistanceSpacing, (this.Height - this._DistanceSpacing) / 2);
+                    this.pn = new PointF(this.Width - this._DistanceSpacing, (this.Height - this._DistanceSpacing) / 2);
                     this.pt = new PointF[3] { this.po, this.pi, this.pn };
                     this.g.FillPolygon(this.sm, this.pt);
-                    this.po = new PointF(this.width + (float) this._DistanceSpacing, (float) ((this.Height + this._DistanceSpacing) / 2));
-                    this.pi = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) (this.Height - this._DistanceSpacing));
-                    this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) ((this.Height + this._DistanceSpacing) / 2));
+                    this.po = new PointF(this.width + this._DistanceSpacing, (this.Height + this._DistanceSpacing) / 2);
+                    this.pi = new PointF(this.width + (this.Width - this.width) / 2f, this.Height - this._DistanceSpacing);
+                    this.pn = new PointF(this.Width - this._DistanceSpacing, (this.Height + this._DistanceSpacing) / 2);
                     this.pt = new PointF[3] { this.po, this.pi, this.pn };
                     this.g.FillPolygon(this.sh, this.pt);
                 }
             }
             else if (this._IsSize)
             {
-                this.po = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) this._DistanceSpacing);
-                this.pi = new PointF(this.width + (float) this._DistanceSpacing, (float) (int) ((double) ((this.Height - this._DistanceSpacing) / 2) - (double) (this.Height / 2 - this._DistanceSpacing) * 0.2));
-                this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) (int) ((double) ((this.Height - this._DistanceSpacing) / 2) - (double) (this.Height / 2 - this._DistanceSpacing) * 0.2));
+                this.po = new PointF(this.width + (this.Width - this.width) / 2f, this._DistanceSpacing);
+                this.pi = new PointF(this.width + this._DistanceSpacing, (int) ((this.Height - this._DistanceSpacing) / 2 - (this.Height / 2 - this._DistanceSpacing) * 0.2));
+                this.pn = new PointF(this.Width - this._DistanceSpacing, (int) ((this.Height - this._DistanceSpacing) / 2 - (this.Height / 2 - this._DistanceSpacing) * 0.2));
                 this.pt = new PointF[3] { this.po, this.pi, this.pn };
                 this.g.FillPolygon(this.sh, this.pt);
-                this.po = new PointF(this.width + (float) this._DistanceSpacing, (float) (int) ((double) ((this.Height + this._DistanceSpacing) / 2) - (double) (this.Height / 2 - this._DistanceSpacing) * 0.2));
-                this.pi = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) (this.Height - this._DistanceSpacing));
-                this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) (int) ((double) ((this.Height + this._DistanceSpacing) / 2) - (double) (this.Height / 2 - this._DistanceSpacing) * 0.2));
+                this.po = new PointF(this.width + this._DistanceSpacing, (int) ((this.Height + this._DistanceSpacing) / 2 - (this.Height / 2 - this._DistanceSpacing) * 0.2));
+                this.pi = new PointF(this.width + (this.Width - this.width) / 2f, this.Height - this._DistanceSpacing);
+                this.pn = new PointF(this.Width - this._DistanceSpacing, (int) ((this.Height + this._DistanceSpacing) / 2 - (this.Height / 2 - this._DistanceSpacing) * 0.2));
                 this.pt = new PointF[3] { this.po, this.pi, this.pn };
                 this.g.FillPolygon(this.sh, this.pt);
             }
             else
             {
-                this.po = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) this._DistanceSpacing);
-                this.pi = new PointF(this.width + (float) this._DistanceSpacing, (float) ((this.Height - this._DistanceSpacing) / 2));
-                this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) ((this.Height - this._DistanceSpacing) / 2));
+                this.po = new PointF(this.width + (this.Width - this.width) / 2f, this._DistanceSpacing);
+                this.pi = new PointF(this.width + this._DistanceSpacing, (this.Height - this._DistanceSpacing) / 2);
+                this.pn = new PointF(this.Width - this._DistanceSpacing, (this.Height - this._DistanceSpacing) / 2);
                 this.pt = new PointF[3] { this.po, this.pi, this.pn };
                 this.g.FillPolygon(this.sh, this.pt);
-                this.po = new PointF(this.width + (float) this._DistanceSpacing, (float) ((this.Height + this._DistanceSpacing) / 2));
-                this.pi = new PointF(this.width + ((float) this.Width - this.width) / 2f, (float) (this.Height - this._DistanceSpacing));
-                this.pn = new PointF((float) (this.Width - this._DistanceSpacing), (float) ((this.Height + this._DistanceSpacing) / 2));
+                this.po = new PointF(this.width + this._DistanceSpacing, (this.Height + this._DistanceSpacing) / 2);
+                this.pi = new PointF(this.width + (this.Width - this.width) / 2f, this.Height - this._DistanceSpacing);
+                this.pn = new PointF(this.Width - this._DistanceSpacing, (this.Height + this._DistanceSpacing) / 2);
                 this.pt = new PointF[3] { this.po, this.pi, this.pn };
                 this.g.FillPolygon(this.sm, this.pt);
             }
@@ -390,13 +390,13 @@ namespace Microsoft.UI.MyContorls
             // the drawn result; None falls to Center.
             switch (this._LevelAlignment)
             {
-                case myFigures.AlignmentX.Left:
+                case AlignmentX.Left:
                     stringFormat.Alignment = StringAlignment.Far;
                     break;
-                case myFigures.AlignmentX.Center:
+                case AlignmentX.Center:
                     stringFormat.Alignment = StringAlignment.Center;
                     break;
-                case myFigures.AlignmentX.Rigth:
+                case AlignmentX.Rigth:
                     stringFormat.Alignment = StringAlignment.Near;
                     break;
                 default:
@@ -407,7 +407,7 @@ namespace Microsoft.UI.MyContorls
             Font font = this.Font;
             this.sh.Dispose();
             this.sm.Dispose();
-            this.sh = (Brush) new SolidBrush(this.ForeColor);
+            this.sh = new SolidBrush(this.ForeColor);
             string format = string.Empty;
             // Builds a format with Precision decimals: 0 gives "0", 1 gives "0.0", 3 gives
             // "0.000". A negative Precision leaves the format empty, which prints the default
@@ -423,7 +423,7 @@ namespace Microsoft.UI.MyContorls
             }
             // Text is centred on the text area; with Near or Far alignment the point is that
             // centre, not the area's edge.
-            this.g.DrawString(this._Value.ToString(format), font, this.sh, this.width / 2f, (float) (this.Height / 2), stringFormat);
+            this.g.DrawString(this._Value.ToString(format), font, this.sh, this.width / 2f, this.Height / 2, stringFormat);
             this.sh.Dispose();
             stringFormat.Dispose();
         }
@@ -434,15 +434,15 @@ namespace Microsoft.UI.MyContorls
             // The hit rectangles take the right edge as a width, so they reach past the control;
             // only the left edge and the split at mid-height decide the result. This uses the
             // width cached by the last paint.
-            this.rt = new RectangleF(this.width + (float) this._DistanceSpacing, (float) this._DistanceSpacing, (float) (this.Width - this._DistanceSpacing), (float) ((this.Height - this._DistanceSpacing) / 2));
-            this.rf = new RectangleF(this.width + (float) this._DistanceSpacing, (float) ((this.Height + this._DistanceSpacing) / 2), (float) (this.Width - this._DistanceSpacing), (float) (this.Height - this._DistanceSpacing));
-            this.mState = myFigures.MouseState.None;
+            this.rt = new RectangleF(this.width + this._DistanceSpacing, this._DistanceSpacing, this.Width - this._DistanceSpacing, (this.Height - this._DistanceSpacing) / 2);
+            this.rf = new RectangleF(this.width + this._DistanceSpacing, (this.Height + this._DistanceSpacing) / 2, this.Width - this._DistanceSpacing, this.Height - this._DistanceSpacing);
+            this.mState = MouseState.None;
             // The cursor position is read again rather than taken from the event arguments.
-            PointF clientPosition = (PointF) this.PointToClient(Cursor.Position);
+            PointF clientPosition = this.PointToClient(Cursor.Position);
             if (this.rt.Contains(clientPosition))
-                this.mState = myFigures.MouseState.Up;
+                this.mState = MouseState.Up;
             else if (this.rf.Contains(clientPosition))
-                this.mState = myFigures.MouseState.Down;
+                this.mState = MouseState.Down;
             // Repaint on every move so the arrow highlight follows the cursor.
             this.Invalidate();
         }
@@ -450,16 +450,16 @@ namespace Microsoft.UI.MyContorls
         protected override void OnMouseLeave(EventArgs e)
         {
             base.OnMouseLeave(e);
-            this.mState = myFigures.MouseState.None;
+            this.mState = MouseState.None;
             this.Invalidate();
         }
 
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            this.rt = new RectangleF(this.width + (float) this._DistanceSpacing, (float) this._DistanceSpacing, (float) (this.Width - this._DistanceSpacing), (float) ((this.Height - this._DistanceSpacing) / 2));
-            this.rf = new RectangleF(this.width + (float) this._DistanceSpacing, (float) ((this.Height + this._DistanceSpacing) / 2), (float) (this.Width - this._DistanceSpacing), (float) (this.Height - this._DistanceSpacing));
-            this.po = new PointF((float) e.X, (float) e.Y);
+            this.rt = new RectangleF(this.width + this._DistanceSpacing, this._DistanceSpacing, this.Width - this._DistanceSpacing, (this.Height - this._DistanceSpacing) / 2);
+            this.rf = new RectangleF(this.width + this._DistanceSpacing, (this.Height + this._DistanceSpacing) / 2, this.Width - this._DistanceSpacing, this.Height - this._DistanceSpacing);
+            this.po = new PointF(e.X, e.Y);
             // Each click changes the value by one step; Value is changed through the field, so no
             // range limit or change event applies.
             if (this.rt.Contains(this.po))
@@ -475,7 +475,7 @@ namespace Microsoft.UI.MyContorls
             // 0.6 = 193. Alpha is dropped, so the result is opaque. With gradient off, both ends
             // are equal and the fill is flat.
             if (this._IsGradient)
-                return Color.FromArgb((int) ((float) EndLinearColor.R + (float) (255 - EndLinearColor.R) * this._GradientDegree), (int) ((float) EndLinearColor.G + (float) (255 - EndLinearColor.G) * this._GradientDegree), (int) ((float) EndLinearColor.B + (float) (255 - EndLinearColor.B) * this._GradientDegree));
+                return Color.FromArgb((int) (EndLinearColor.R + (255 - EndLinearColor.R) * this._GradientDegree), (int) (EndLinearColor.G + (255 - EndLinearColor.G) * this._GradientDegree), (int) (EndLinearColor.B + (255 - EndLinearColor.B) * this._GradientDegree));
             return EndLinearColor;
         }
 
