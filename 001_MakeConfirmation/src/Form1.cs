@@ -31,9 +31,9 @@ namespace MakeConfirmation
         private static extern int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
 
         /// <summary>
-        /// Holds the command-line arguments. Only p[0] is read, by frmMain.
+        /// Holds the command-line arguments. Only arguments[0] is read, by MakeLetters.
         /// </summary>
-        private List<string> p = new List<string>();
+        private List<string> arguments = new List<string>();
         private OleDbConnection Cnn = null;
         /// <summary>
         /// The INI file in the startup folder does two jobs. It supplies input ([File] Path,
@@ -49,7 +49,7 @@ namespace MakeConfirmation
             InitializeComponent();            
             foreach (string a in args)
             {
-                p.Add(a);
+                arguments.Add(a);
             }
         }
         #region 企业询证函（MicroSoft.Office.Interop.Word方式）
@@ -62,7 +62,7 @@ namespace MakeConfirmation
         private void MakeEnterpriseWord(string savepath, string sn)
         {
             string sSql = "";
-            DB_OPen();
+            DB_Open();
             // DISTINCT works over all eleven header columns, not just 函证号. If one 函证号 has rows
             // with differing header values (say two 发函日期), it yields two letters. Each of those
             // letters lists every detail row of that number.
@@ -348,7 +348,7 @@ namespace MakeConfirmation
         {
             string sSql = "";
             XWPFDocument doc = new XWPFDocument();
-            DB_OPen();
+            DB_Open();
             sSql = "SELECT distinct [函证号],[往来单位名称],[事务所名],[事务所地址],[事务所收件人],[事务所邮编],[事务所电话],[事务所传真],[事务所EMAIL],[被审单位],[发函日期] FROM [往来函证]";
             DataTable dataTable = dataRecord(sSql);
             // The output folder is created even when no letter will be written.
@@ -528,7 +528,7 @@ namespace MakeConfirmation
         private void MakeBankWord(string savepath, string sn)
         {
             string sSql = "";
-            DB_OPen();
+            DB_Open();
             // Twelve header columns. 1 is the audit firm, 2 the bank addressed, 9 the base date
             // and 11 the issue date. Column 10 (被审单位) is not printed by this version.
             sSql = "SELECT distinct [函证号],[事务所名],[银行名],[事务所地址],[事务所收件人],[事务所邮编],[事务所电话],[事务所传真],[事务所EMAIL],[日期],[被审单位],[发函日期] FROM [银行函证]";
@@ -704,8 +704,7 @@ namespace MakeConfirmation
                             {
                                 newTable.Cell(Row + 2, Col + 1).Range.Font.Bold = 0;
                                 newTable.Cell(Row + 2, Col + 1).Range.Font.Size = 10;
-                                string a = dtTable.Rows[Row][Col].ToString();
-                                newTable.Cell(Row + 2, Col + 1).Range.Text = a;
+                                newTable.Cell(Row + 2, Col + 1).Range.Text = dtTable.Rows[Row][Col].ToString();
                             }
                             catch { }
                         }
@@ -1391,7 +1390,7 @@ namespace MakeConfirmation
         private void MakeBankNPOI(string savepath, string sn)
         {
             string sSql = "";
-            DB_OPen();
+            DB_Open();
             sSql = "SELECT distinct [函证号],[事务所名],[银行名],[事务所地址],[事务所收件人],[事务所邮编],[事务所电话],[事务所传真],[事务所EMAIL],[日期],[被审单位],[发函日期] FROM [银行函证]";
             DataTable dataTable = dataRecord(sSql);
             if (dataTable.Rows.Count > 0)
@@ -1981,7 +1980,7 @@ namespace MakeConfirmation
             DB_Close();
         }
         #endregion
-        private void DB_OPen()
+        private void DB_Open()
         {
             // The Access file is looked up one level above the startup folder, in AdtSystem. For
             // example, a startup folder ...\Client resolves to ...\AdtSystem\函证.DLL. The Jet 4.0
@@ -1995,7 +1994,7 @@ namespace MakeConfirmation
         private void DB_Close()
         {
             // Close and Dispose happen only when the connection is open. Cnn must have been set by
-            // DB_OPen first, because a null Cnn throws here.
+            // DB_Open first, because a null Cnn throws here.
             if (Cnn.State == ConnectionState.Open)
             {
                 Cnn.Close();
@@ -2009,18 +2008,16 @@ namespace MakeConfirmation
         /// </summary>
         private DataTable dataRecord(string strSQL, params object[] values)
         {
-            DataTable dtTable = null;
             OleDbDataAdapter da = new OleDbDataAdapter(strSQL, Cnn);
             // OleDb ignores parameter names and binds by position, so "?" works for every value.
             // The order of values must match the order of placeholders in strSQL.
             foreach (object v in values) da.SelectCommand.Parameters.AddWithValue("?", v);
             DataSet ds = new DataSet();
             // Fill leaves an already-open connection open, which is why several queries can run
-            // between DB_OPen and DB_Close.
+            // between DB_Open and DB_Close.
             da.Fill(ds);
             da.Dispose();
-            dtTable = ds.Tables[0];
-            return dtTable;
+            return ds.Tables[0];
         }
         /// <summary>
         /// Replaces the INI file completely, writing one line per entry in the given order. The
@@ -2089,7 +2086,7 @@ namespace MakeConfirmation
                 Application.Exit();
             }
         }
-        private void frmMain(string savepath, string sn)
+        private void MakeLetters(string savepath, string sn)
         {
             // The first command-line argument chooses which letter to build and how. Its first
             // character picks the letter: "0" leads to the Enterprise methods and "1" to the Bank
@@ -2098,8 +2095,8 @@ namespace MakeConfirmation
             // and "0 1" runs MakeEnterpriseWord. If the argument is shorter than three characters,
             // Substring throws ArgumentOutOfRangeException; Form1_Load catches it and writes the
             // message to ErrorInf.
-            string a = p[0].Substring(0, 1);
-            string b = p[0].Substring(2, 1);
+            string a = arguments[0].Substring(0, 1);
+            string b = arguments[0].Substring(2, 1);
             // Spaces are removed from the prefix, e.g. "A B" becomes "AB", before it is used in
             // the file name.
             string sn2 = sn.Replace(" ", "");
@@ -2146,16 +2143,16 @@ namespace MakeConfirmation
             // so a failure at this point never reaches the progress keys.
             if (!Directory.Exists(sb.ToString())) Directory.CreateDirectory(sb.ToString());
             StringBuilder st = new StringBuilder(2048);
-            // [File] NameStart becomes the file name prefix after frmMain removes its spaces.
+            // [File] NameStart becomes the file name prefix after MakeLetters removes its spaces.
             GetPrivateProfileString("File", "NameStart", "", st, 2048, path);
             try
             {                
-                if (p.Count > 0)
+                if (arguments.Count > 0)
                 {
                     // Start is written only when arguments are present. HZOK follows only if
-                    // frmMain returns without an exception.
+                    // MakeLetters returns without an exception.
                     WritePrivateProfileString("process", "Start", "OK", path);
-                    frmMain(sb.ToString(), st.ToString());
+                    MakeLetters(sb.ToString(), st.ToString());
                     WritePrivateProfileString("process", "HZOK", "OK", path);
                 }
                 // End and an empty ErrorInf are written even when no argument was given and

@@ -6,7 +6,7 @@ namespace MakeConfirmation
     static class Program
     {
         /// <summary>
-        /// 应用程序的主入口点。The first argument chooses the letter and the method (see frmMain).
+        /// 应用程序的主入口点。The first argument chooses the letter and the method (see MakeLetters).
         /// </summary>
         [STAThread]
         static void Main(string[] args)
