@@ -78,7 +78,7 @@ namespace Microsoft.UI.MyContorls
         {
             foreach (Control control in ctrl.Controls)
             {
-                if (!this.m_dicSize.Keys.Contains(control))
+                if (!this.m_dicSize.ContainsKey(control))
                 {
                     InitSize initSize;
                     initSize.width = control.Width;
@@ -117,7 +117,7 @@ namespace Microsoft.UI.MyContorls
                     // as it is until a paint records it.
                     if (!this.m_dicSize.ContainsKey(control))
                         continue;
-                    InitSize initSize = this.m_dicSize.Single(k => k.Key == control).Value;
+                    InitSize initSize = this.m_dicSize[control];
                     if (this._isChangeWidth)
                         control.Width = (int) (initSize.width * widthScale);
                     if (this._isChangeHeight)
